@@ -1,0 +1,10 @@
+/*
+ * An empty behaviour with no fields or methods, so attaching it adds nothing.
+ */
+using UnityEngine;
+
+[System.Serializable]
+public class Acclerate : MonoBehaviour
+{	
+	
+}

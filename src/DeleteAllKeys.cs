@@ -1,0 +1,25 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class DeleteAllKeys : MonoBehaviour
+{
+	public bool deleteAllKeys;
+	public int MobileControls;
+
+	public virtual void Awake()
+	{
+		if(Application.isMobilePlatform)
+			MobileControls = 1;
+
+		PlayerCar_Script.MobileControls=MobileControls;
+	
+		if (deleteAllKeys)
+			PlayerPrefs.DeleteAll();
+	}
+
+	public virtual void Main()
+	{
+	}
+}

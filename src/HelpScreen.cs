@@ -1,0 +1,54 @@
+using System;
+using System.Collections;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class HelpScreen : MonoBehaviour
+{
+	public bool helpFlagLevelWise = true;
+	public GUIText Tap_To_Continue;
+	public bool blinkFlag = true;
+
+	public virtual void Start()
+	{
+	    if (helpFlagLevelWise)
+	    {
+	        Time.timeScale = 0.001f;
+	        GetComponent<GUITexture>().enabled = true;
+	        Tap_To_Continue.enabled = true;
+	        StartCoroutine(blink());
+	    }
+	    else
+	    {
+	        Time.timeScale = 1;
+	        GetComponent<GUITexture>().enabled = false;
+	        Tap_To_Continue.enabled = false;
+	    }
+	}
+
+	public virtual void OnMouseDown()
+	{
+		blinkFlag=false;
+		 Time.timeScale = 1;
+	     GetComponent<GUITexture>().enabled = false;
+	}
+
+	public virtual IEnumerator blink()
+	{
+	    while (blinkFlag)
+	    {
+	        Tap_To_Continue.enabled = true;
+	        yield return new WaitForSeconds(0.0004f);
+	        Tap_To_Continue.enabled = false;
+	        yield return new WaitForSeconds(0.0004f);
+	        Tap_To_Continue.enabled = true;
+	    }
+
+	    Tap_To_Continue.enabled = false;
+	}
+
+	public virtual void Main()
+	{
+	}
+}

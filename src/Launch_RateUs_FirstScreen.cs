@@ -1,0 +1,8 @@
+using System;
+
+using UnityEngine;
+
+[Serializable]
+public class Launch_RateUs_FirstScreen : MonoBehaviour
+{
+}

@@ -1,0 +1,24 @@
+using System;
+
+using UnityEngine;
+
+[Serializable]
+public class PauseButton : MonoBehaviour
+{
+	public PauseButton()
+	{
+	}
+	public Texture2D[] PauseButtonTexture;
+	public ParkingColliderScript parkingcollider_Script;
+	public virtual void  OnMouseDown()
+	{
+		AudioControllingScript.audioControlling.ControllingAudio(2);
+		Time.timeScale = 0;
+		GetComponent<GUITexture>().texture = ((Texture) (PauseButtonTexture[0]));
+		StartCoroutine(parkingcollider_Script.gameoverORcrashed_And_levelComplete_And_TimeOver(false, false, false, true));
+	}
+	public virtual void  OnMouseUp()
+	{
+		GetComponent<GUITexture>().texture = ((Texture) (PauseButtonTexture[1]));
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+
+using Boo.Lang.Runtime;
+
+using UnityEngine;
+
+[Serializable]
+public class SetDefaultValues : MonoBehaviour
+{
+	public SetDefaultValues()
+	{
+	}
+	public virtual void  Awake()
+	{
+		int IsFirstTime;
+		IsFirstTime = PlayerPrefs.GetInt("IsFirstTime", -1);
+		if (IsFirstTime == -1)
+		{
+			PlayerPrefs.SetInt(RuntimeServices.op_Addition("A-", 1), 0);
+			PlayerPrefs.SetInt("A-1-L-1", 0);
+			PlayerPrefs.SetInt("IsFirstTime", 0);
+		}
+	}
+}
