@@ -50,7 +50,7 @@ public class HelpControlsButtonScript : MonoBehaviour
 	{
 	    if (touchControlFlag)
 	    {
-	        PlayerCar_Script.MobileControls = 2;
+	        PlayerCar_Script.MobileControls = 1;
 	        GetComponent<GUITexture>().texture = (Texture) tiltglow;
 	        HelpTitle_GUIText.text = ConstantStrings.HelpText_5;
 	        Help4_GUITexture.texture = (Texture) TiltTexture;
@@ -61,7 +61,7 @@ public class HelpControlsButtonScript : MonoBehaviour
 	    }
 	    else
 	    {
-	        PlayerCar_Script.MobileControls = 1;
+	        PlayerCar_Script.MobileControls = 2;
 	        GetComponent<GUITexture>().texture = (Texture) touchglow;
 	        HelpTitle_GUIText.text = ConstantStrings.HelpText_4;
 	        Help4_GUITexture.texture = (Texture) ArrowTexture;
