@@ -68,8 +68,11 @@ static class Program
 					Input.acceleration = new Vector3(Number(w[1]), 0, 0);
 					break;
 				case "touch":
-					Rect inset = Need(obj, w[1]).GetComponent<GUITexture>().pixelInset;
-					fingers[w[1]] = Input.PutFinger(new Vector2(inset.x + inset.width / 2, inset.y + inset.height / 2));
+					GUITexture image = obj ? obj.GetComponent<GUITexture>() : null;
+					if (image == null)
+						Console.WriteLine("nothing to touch: " + w[1]);
+					else
+						fingers[w[1]] = Input.PutFinger(new Vector2(image.pixelInset.x + image.pixelInset.width / 2, image.pixelInset.y + image.pixelInset.height / 2));
 					break;
 				case "untouch":
 					if (fingers.Remove(w[1], out int finger))
@@ -105,7 +108,7 @@ static class Program
 					break;
 			}
 		}
-		catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException || e is ArgumentException)
+		catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException || e is ArgumentException || e is InvalidCastException)
 		{
 			Console.WriteLine("cannot " + verb + ": " + e.Message);
 		}

@@ -37,7 +37,7 @@ public class iTween : MonoBehaviour
 		return table;
 	}
 
-	// Shakes the target's rotation by up to "amount" degrees a axis for "time" seconds, then puts it back.
+	// Shakes the target's rotation by up to "amount" degrees on each axis for "time" seconds, then puts it back.
 	public static void ShakeRotation(GameObject target, Hashtable args)
 	{
 		iTween shake = target.AddComponent<iTween>();
