@@ -16,9 +16,7 @@ namespace UnityEngine
 
 	public enum ScreenOrientation
 	{
-		Portrait,
-		LandscapeLeft,
-		LandscapeRight
+		LandscapeLeft
 	}
 
 	public static class Screen
@@ -136,7 +134,6 @@ namespace UnityEngine
 	public enum TouchPhase
 	{
 		Began,
-		Moved,
 		Stationary,
 		Ended,
 		Canceled
