@@ -133,7 +133,9 @@ static class Scenes
 		controls.accleraterGuiText = Text("AccelerateText", "", 60, 250);
 		controls.BrakeGuiText = Text("BrakeText", "", 60, 210);
 		controls.gareGuitext = Text("GearText", "", 60, 170);
-		Image("Back", "back_normal", 10, 10, 60, 40).gameObject.AddComponent<HelpBack>().textureGlow = Tex("back_glow");
+		HelpBack back = Image("Back", "back_normal", 10, 10, 60, 40).gameObject.AddComponent<HelpBack>();
+		back.textureNormal = Tex("back_normal");
+		back.textureGlow = Tex("back_glow");
 		Finish();
 	}
 }

@@ -6,7 +6,7 @@ using UnityEngine;
 [System.Serializable]
 public class HelpBack : MonoBehaviour 
 {
-	private Texture2D textureNormal;
+	public Texture2D textureNormal;
 	public Texture2D textureGlow;
 	
 	public virtual void OnMouseDown ()

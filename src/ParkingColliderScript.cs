@@ -271,7 +271,7 @@ public class ParkingColliderScript : MonoBehaviour
 					recttemp_0 = rectTempVar_0;
 					ParkingBarGuiTexture.pixelInset = recttemp_0;
 				}
-				if (PlayerCar.colliderFlag && levelCompleteFlag && (parkingbar_Script.count == 4))
+				if ((!InsideParking_PlaceFlag) && PlayerCar.colliderFlag && levelCompleteFlag && (parkingbar_Script.count == 4))
 				{
 					InsideParking_PlaceFlag = true;
 					mainCamera_audioSource.enabled = false;
@@ -358,7 +358,7 @@ public class ParkingColliderScript : MonoBehaviour
 				if (level_wise_minute_Flag)
 				{
 					min--;
-					if ((min == 0))
+					if ((min < 0))
 					{
 						sec = 0;
 						monosec = 0;
@@ -385,7 +385,7 @@ public class ParkingColliderScript : MonoBehaviour
 		}
 		time_Guitext.text = ((((((" " + min) + " : ") + sec) + " : ") + monosec)
 					+ string.Empty);
-		if (((sec <= 5) && (!blinkFlag)))
+		if (((min == 0) && (sec <= 5) && (!blinkFlag)))
 		{
 			blinkFlag = true;
 			StartCoroutine(CrashEffect.instance.Blink());
@@ -409,6 +409,16 @@ public class ParkingColliderScript : MonoBehaviour
 			usedMinutes = (givenMinute - min);
 			usedSeconds = (givenSeconds - sec);
 			usedMonoSeconds = (givenMonoSeconds - monosec);
+			if ((usedMonoSeconds < 0))
+			{
+				usedMonoSeconds = (usedMonoSeconds + 100);
+				usedSeconds--;
+			}
+			if ((usedSeconds < 0))
+			{
+				usedSeconds = (usedSeconds + reintiliazetheValueofSec);
+				usedMinutes--;
+			}
 			BestTime();
 			stopDrivingFlag = false;
 
@@ -701,10 +711,13 @@ public class ParkingColliderScript : MonoBehaviour
 			toShowBestSeconds = playerprefSec;
 			PlayerPrefs.SetInt(levelWise_secondsKeys, playerprefSec);
 		}
-		if (((usedSeconds <= playerprefSec)
+		if ((usedMinutes < playerprefMin)
+					||
+					((usedMinutes == playerprefMin)
+					&& (((usedSeconds <= playerprefSec)
 					&& (usedMonoSeconds <= playerprefMonosec))
 					||
-					((usedSeconds < playerprefSec) && (usedMonoSeconds > playerprefMonosec))
+					((usedSeconds < playerprefSec) && (usedMonoSeconds > playerprefMonosec))))
 					)
 		{
 			toShowBestMonoSec = usedMonoSeconds;

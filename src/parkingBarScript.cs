@@ -71,7 +71,7 @@ public class parkingBarScript : MonoBehaviour {
 			
 			float tempX; 
 			Rect newRect1;
-			tempX = (ParkingBarGuiTexture.pixelInset.x)+(2)* AdjustGUI.wmult;	
+			tempX = (ParkingBarGuiTexture.pixelInset.x)+(1.8f)* AdjustGUI.wmult;	
 			newRect1 = ParkingBarGuiTexture.pixelInset;
 			newRect1.x = tempX; 
 			ParkingBarGuiTexture.pixelInset = newRect1;

@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using UnityEngine;
 using Xunit;
 
 public class RuleTests
@@ -33,6 +36,38 @@ public class RuleTests
 
 		Assert.Contains("BestTime: \"0 : 1 : 2\"", output);
 		Assert.Contains("A1-L2-best-min=0\nA1-L2-best-monosec=2\nA1-L2-best-sec=1\n", output);
+	}
+
+	[Fact]
+	public void AMinuteLevelCountsItsLastMinuteAndSavesTheTimeUsedAcrossIt()
+	{
+		// Level 2 laid out as a minute level of 1 : 2 : 100; it rolls into its last minute after two
+		// game seconds (four of real time), and the car parks about a game second later.
+		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", Path.GetTempFileName());
+		SelectAeraScript.selectedArea = 1;
+		LevelOpeningScript.Level = 2;
+		Engine.RegisterScene(Levels.BuildIndex(1, 2), "Area1_Level2", () =>
+		{
+			Levels.Lay(1, 2);
+			ParkingColliderScript minuteLevel = Engine.Find("Car").GetComponent<ParkingColliderScript>();
+			minuteLevel.level_wise_minute_Flag = true;
+			minuteLevel.min = 1;
+			minuteLevel.sec = 2;
+		});
+		Application.LoadLevel(Levels.BuildIndex(1, 2));
+		Engine.Settle();
+		Engine.RunFrames(200);
+		GameObject car = Engine.Find("Car");
+		for (int i = 0; i < 4; i++)
+			Engine.EnterTrigger(car, "parkingBarCollider");
+		Engine.EnterTrigger(car, "Parking_Place_Inside_Collider");
+		Engine.RunFrames(700);
+		string best = Engine.Find("BestTime").GetComponent<GUIText>().text;
+		int savedSeconds = PlayerPrefs.GetInt("A1-L2-best-sec", -1);
+		PlayerPrefs.DeleteAll();
+
+		Assert.Equal("0 : 3 : 2", best);
+		Assert.Equal(3, savedSeconds);
 	}
 
 	[Fact]
