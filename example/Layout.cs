@@ -40,13 +40,12 @@ static class Layout
 	// A kept object standing for a prefab asset, made once.
 	public static Transform Prefab(string name)
 	{
-		if (!assets.TryGetValue(name, out Object prefab))
+		return Asset(name, () =>
 		{
 			GameObject obj = new GameObject(name);
 			Object.DontDestroyOnLoad(obj);
-			assets[name] = prefab = obj.transform;
-		}
-		return (Transform)prefab;
+			return obj.transform;
+		});
 	}
 
 	public static GameObject Obj(string name, float x = 0, float y = 0, float z = 0)
