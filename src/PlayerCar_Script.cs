@@ -1,11 +1,7 @@
 using System;
 using System.Collections;
 
-using Boo.Lang.Runtime;
-
 using UnityEngine;
-
-using UnityScript.Lang;
 
 [Serializable]
 public class PlayerCar_Script : MonoBehaviour
@@ -101,7 +97,7 @@ public class PlayerCar_Script : MonoBehaviour
 				{
 					Transform gObj;
 					gObj = UnityEngine.Object.Instantiate(CrashEffect.instance.crashEffect) as Transform;
-					print(RuntimeServices.op_Addition(".driveFlag ", derivingScript.driveFlag));
+					print(".driveFlag " + derivingScript.driveFlag);
 					gObj.transform.position = new Vector3(transform.position.x, (float) (transform.position.y + 2), transform.position.z);
 				}
 				iTween.ShakeRotation(Camera.main.gameObject, iTween.Hash(new object[]{"amount", (Vector3) new Vector3(3f, 3, 3f), "time", 0.6f, "easeType", iTween.EaseType.linear}));
@@ -255,7 +251,7 @@ public class PlayerCar_Script : MonoBehaviour
 		if (EngineRPM >= MaxEngineRPM)
 		{
 			AppropriateGear = CurrentGear;
-			for (int this_gear = ((int) 0); this_gear < UnityScript.Lang.Extensions.get_length(GearRatio); this_gear++)
+			for (int this_gear = 0; this_gear < GearRatio.Length; this_gear++)
 			{
 				if ((FrontLeftWheel.rpm * GearRatio[this_gear]) < MaxEngineRPM)
 				{
@@ -268,7 +264,7 @@ public class PlayerCar_Script : MonoBehaviour
 		if (EngineRPM <= MinEngineRPM)
 		{
 			AppropriateGear = CurrentGear;
-			for (int this_gear = ((int) UnityScript.Lang.Extensions.get_length(GearRatio) - 1); this_gear >= 0; this_gear--)
+			for (int this_gear = GearRatio.Length - 1; this_gear >= 0; this_gear--)
 			{
 				if ((FrontLeftWheel.rpm * GearRatio[this_gear]) > MinEngineRPM)
 				{

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 
-using Boo.Lang.Runtime;
-
 using UnityEngine;
 
 [Serializable]
@@ -25,7 +23,7 @@ public class SelectAeraScript : MonoBehaviour
 	public virtual void  Start()
 	{
 		selectArea.text = ConstantStrings.SelectArea;
-		AreaPlayerprefValue = PlayerPrefs.GetInt(RuntimeServices.op_Addition("A-", AreaValue), -1);
+		AreaPlayerprefValue = PlayerPrefs.GetInt("A-" + AreaValue, -1);
 		if (AreaPlayerprefValue == 0)
 		{
 			GetComponent<GUITexture>().texture = ((Texture) (selectAeraTexture[1]));

@@ -1,7 +1,5 @@
 using System;
 
-using Boo.Lang.Runtime;
-
 using UnityEngine;
 
 [Serializable]
@@ -16,7 +14,7 @@ public class SetDefaultValues : MonoBehaviour
 		IsFirstTime = PlayerPrefs.GetInt("IsFirstTime", -1);
 		if (IsFirstTime == -1)
 		{
-			PlayerPrefs.SetInt(RuntimeServices.op_Addition("A-", 1), 0);
+			PlayerPrefs.SetInt("A-" + 1, 0);
 			PlayerPrefs.SetInt("A-1-L-1", 0);
 			PlayerPrefs.SetInt("IsFirstTime", 0);
 		}

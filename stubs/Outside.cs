@@ -1,20 +1,9 @@
-// Stand-ins for the outside code that the game calls besides the engine: UnityScript's array
-// helper, the iTween animation library (ShakeRotation only) and JCBridge, the native ad bridge,
-// which shows no ads and prints what it was asked to do.
+// Stand-ins for the outside code that the game calls besides the engine: the iTween animation
+// library (ShakeRotation only) and JCBridge, the native ad bridge, which shows no ads and prints
+// what it was asked to do.
 using System;
 using System.Collections;
 using UnityEngine;
-
-namespace UnityScript.Lang
-{
-	public static class Extensions
-	{
-		public static int get_length(Array array)
-		{
-			return array.Length;
-		}
-	}
-}
 
 public class iTween : MonoBehaviour
 {
