@@ -22,13 +22,13 @@ public class AudioControllingScript : MonoBehaviour
 	
 	public virtual void  ControllingAudio (int Key)
 	{
-		if(Key == 1)			
+		if(Key == ConstantScript.HIT)			
 			GetComponent<AudioSource>().PlayOneShot (hit, 1);
-		else if(Key == 2)
+		else if(Key == ConstantScript.CLICKBUTTON)
 			GetComponent<AudioSource>().PlayOneShot (clickbutton, 1);	
-	  else if(Key == 3)
+	  else if(Key == ConstantScript.ENGINEPOWERDOWN)
 			GetComponent<AudioSource>().PlayOneShot (enginePowerDown , 1);	
-	  else if(Key == 4)
+	  else if(Key == ConstantScript.ENGINESTART)
 			GetComponent<AudioSource>().PlayOneShot (engineStart , 1);	
 		}
 }

@@ -13,7 +13,7 @@ public class Deriving_And_Taking_Reverse : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		AudioControllingScript.audioControlling.ControllingAudio(2);
+		AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.CLICKBUTTON);
 
 	    if (flag1)
 	    {

@@ -14,7 +14,7 @@ public class MainMenuScript : MonoBehaviour
 	public virtual void OnMouseDown()
 	{
 	    GetComponent<GUITexture>().texture = (Texture) MainMenuButtonTexture[0];
-	    AudioControllingScript.audioControlling.ControllingAudio(2);
+	    AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.CLICKBUTTON);
 	}
 
 	public virtual IEnumerator OnMouseUp()

@@ -12,7 +12,7 @@ public class NextLevleButton : MonoBehaviour
 	public virtual IEnumerator OnMouseDown()
 	{
 	    GetComponent<GUITexture>().texture = (Texture) NextLevelButton_Textures[0];
-	    AudioControllingScript.audioControlling.ControllingAudio(2);
+	    AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.CLICKBUTTON);
 	    JCBridge.EnableRemoveAdButton(false);
 	    Application.LoadLevel(Application.loadedLevel + 1);
 	    LoadingTexture.enabled = true;

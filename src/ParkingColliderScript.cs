@@ -239,7 +239,7 @@ public class ParkingColliderScript : MonoBehaviour
 			{
 				InsideParking_PlaceFlag = true;
 				mainCamera_audioSource.enabled = false;
-				AudioControllingScript.audioControlling.ControllingAudio(3);
+				AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.ENGINEPOWERDOWN);
 			}
 		}
 	}
@@ -274,7 +274,7 @@ public class ParkingColliderScript : MonoBehaviour
 				{
 					InsideParking_PlaceFlag = true;
 					mainCamera_audioSource.enabled = false;
-					AudioControllingScript.audioControlling.ControllingAudio(3);
+					AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.ENGINEPOWERDOWN);
 				}
 			}
 			else

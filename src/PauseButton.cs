@@ -12,7 +12,7 @@ public class PauseButton : MonoBehaviour
 	public ParkingColliderScript parkingcollider_Script;
 	public virtual void  OnMouseDown()
 	{
-		AudioControllingScript.audioControlling.ControllingAudio(2);
+		AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.CLICKBUTTON);
 		Time.timeScale = 0;
 		GetComponent<GUITexture>().texture = ((Texture) (PauseButtonTexture[0]));
 		StartCoroutine(parkingcollider_Script.gameoverORcrashed_And_levelComplete_And_TimeOver(false, false, false, true));

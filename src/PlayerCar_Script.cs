@@ -78,7 +78,7 @@ public class PlayerCar_Script : MonoBehaviour
 		_rigidBody.centerOfMass = temp_Generated1 = temp_Generated0;
 		_rigidBody.AddRelativeForce((Vector3.forward * 10));
 		Constant_Init.gameState = 0;
-		AudioControllingScript.audioControlling.ControllingAudio(4);
+		AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.ENGINESTART);
 	}
 	public virtual IEnumerator OnTriggerEnter(Collider hit)
 	{
@@ -101,10 +101,10 @@ public class PlayerCar_Script : MonoBehaviour
 					gObj.transform.position = new Vector3(transform.position.x, (float) (transform.position.y + 2), transform.position.z);
 				}
 				iTween.ShakeRotation(Camera.main.gameObject, iTween.Hash(new object[]{"amount", (Vector3) new Vector3(3f, 3, 3f), "time", 0.6f, "easeType", iTween.EaseType.linear}));
-				AudioControllingScript.audioControlling.ControllingAudio(1);
+				AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.HIT);
 				MainCamera_audioSource.enabled = false;
 				yield return new WaitForSeconds(1);
-				AudioControllingScript.audioControlling.ControllingAudio(3);
+				AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.ENGINEPOWERDOWN);
 				to_stop_ColliderFlag = false;
 				FrontLeftWheel.brakeTorque = 6000;
 				FrontRightWheel.brakeTorque = 6000;

@@ -14,7 +14,7 @@ public class RestartScript : MonoBehaviour
 	public GUITexture LoadingTexture;
 	public virtual IEnumerator OnMouseDown()
 	{
-		AudioControllingScript.audioControlling.ControllingAudio(2);
+		AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.CLICKBUTTON);
 		if (parkingcollider_Script.levelCompleteFlag1)
 		{
 			parkingcollider_Script.UnlockAnotherLevel(false, true);

@@ -16,7 +16,7 @@ public class ResumeScript : MonoBehaviour
 		{
 			PlayerCar_Script.thisGameObject.parkingBarGameObject.SetActive(true);
 		}
-		AudioControllingScript.audioControlling.ControllingAudio(2);
+		AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.CLICKBUTTON);
 		GetComponent<GUITexture>().texture = ((Texture) (ResumeButtonTexture[0]));
 		Time.timeScale = 1;
 		parkingcollider_Script.disablingTexture(false, true, false);

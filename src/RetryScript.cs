@@ -15,7 +15,7 @@ public class RetryScript : MonoBehaviour
 	public virtual IEnumerator OnMouseDown()
 	{
 		JCBridge.EnableRemoveAdButton(false);
-		AudioControllingScript.audioControlling.ControllingAudio(2);
+		AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.CLICKBUTTON);
 		Application.LoadLevel(Application.loadedLevel);
 		LoadingTexture.enabled = true;
 		yield return new WaitForSeconds(3);

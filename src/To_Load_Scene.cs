@@ -16,7 +16,7 @@ public class To_Load_Scene : MonoBehaviour
 	public virtual void  OnMouseDown()
 	{
 		GetComponent<GUITexture>().texture = ((Texture) (texture[0]));
-		AudioControllingScript.audioControlling.ControllingAudio(2);
+		AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.CLICKBUTTON);
 	}
 	public virtual void  OnMouseUp()
 	{
