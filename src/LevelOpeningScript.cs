@@ -9,7 +9,7 @@ public class LevelOpeningScript : MonoBehaviour
 	public static int Level = 1;
 
 	[NonSerialized]
-	public static int setvalue;
+	public static int levelOffset;
 
 	private int level_to_open = 0;
 
@@ -27,7 +27,7 @@ public class LevelOpeningScript : MonoBehaviour
 
 	public Texture2D levelTexture_Star_3;
 
-	private int PlayrePrefValue;
+	private int PlayerPrefValue;
 
 	public int LevelValue;
 
@@ -35,15 +35,15 @@ public class LevelOpeningScript : MonoBehaviour
 
 	public virtual void Start()
 	{
-	    PlayrePrefValue =
+	    PlayerPrefValue =
 	        PlayerPrefs.GetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelValue, -1);
-	    if (PlayrePrefValue == 0)
+	    if (PlayerPrefValue == 0)
 	        GetComponent<GUITexture>().texture = (Texture) levelTexture_Normal;
-	    else if (PlayrePrefValue == 1)
+	    else if (PlayerPrefValue == 1)
 	        GetComponent<GUITexture>().texture = (Texture) levelTexture_Star_1;
-	    else if (PlayrePrefValue == 2)
+	    else if (PlayerPrefValue == 2)
 	        GetComponent<GUITexture>().texture = (Texture) levelTexture_Star_2;
-	    else if (PlayrePrefValue == 3)
+	    else if (PlayerPrefValue == 3)
 	        GetComponent<GUITexture>().texture = (Texture) levelTexture_Star_3;
 	    else
 	        GetComponent<GUITexture>().texture = (Texture) lock_levelTexture_Normal;
@@ -51,7 +51,7 @@ public class LevelOpeningScript : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-	    if (PlayrePrefValue >= 0)
+	    if (PlayerPrefValue >= 0)
 	        GetComponent<GUITexture>().texture = (Texture) levelTexture_Glow;
 	    else
 	        GetComponent<GUITexture>().texture = (Texture) lock_levelTexture_Glow;
@@ -59,18 +59,18 @@ public class LevelOpeningScript : MonoBehaviour
 
 	public virtual IEnumerator OnMouseUp()
 	{
-	    if (PlayrePrefValue >= 0)
+	    if (PlayerPrefValue >= 0)
 	    {
-	        level_to_open = LevelValue + setvalue;
+	        level_to_open = LevelValue + levelOffset;
 
 	        Level = LevelValue;
-	        if (PlayrePrefValue == 0)
+	        if (PlayerPrefValue == 0)
 	            GetComponent<GUITexture>().texture = (Texture) levelTexture_Normal;
-	        else if (PlayrePrefValue == 1)
+	        else if (PlayerPrefValue == 1)
 	            GetComponent<GUITexture>().texture = (Texture) levelTexture_Star_1;
-	        else if (PlayrePrefValue == 2)
+	        else if (PlayerPrefValue == 2)
 	            GetComponent<GUITexture>().texture = (Texture) levelTexture_Star_2;
-	        else if (PlayrePrefValue == 3)
+	        else if (PlayerPrefValue == 3)
 	            GetComponent<GUITexture>().texture = (Texture) levelTexture_Star_3;
 		    JCBridge.EnableRemoveAdButton(false);
 	        Application.LoadLevel(level_to_open);

@@ -71,7 +71,7 @@ public class SelectAeraScript : MonoBehaviour
 		if (Normal_And_Glow)
 		{
 			GetComponent<GUITexture>().texture = ((Texture) (selectAeraTexture[0]));
-			LevelOpeningScript.setvalue = thisAreaValue;
+			LevelOpeningScript.levelOffset = thisAreaValue;
 		}
 		else
 		{

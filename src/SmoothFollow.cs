@@ -19,7 +19,7 @@ public class SmoothFollow : MonoBehaviour
 	public float currentZ;
 	public bool takingReverse;
 	private Camera _camera;
-	private float actaulDis;
+	private float actualDistance;
 	private float accelerationValue;
 	private float fov;
 	private float _value = 5;
@@ -33,7 +33,7 @@ public class SmoothFollow : MonoBehaviour
 	public virtual void Awake()
 	{
 	    _camera = (Camera) GetComponent(typeof(Camera));
-	    actaulDis = distance;
+	    actualDistance = distance;
 	}
 
 	public virtual void LateUpdate()
@@ -60,7 +60,7 @@ public class SmoothFollow : MonoBehaviour
 	        }
 
 	        _camera.fieldOfView = 70 + fov;
-	        distance = actaulDis + fov*.75f;
+	        distance = actualDistance + fov*.75f;
 	    }
 
 	    if (!(bool)target)
