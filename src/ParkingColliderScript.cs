@@ -201,7 +201,7 @@ public class ParkingColliderScript : MonoBehaviour
 		playerprefMin = PlayerPrefs.GetInt(levelWise_minuteKeys, givenMinute); //min
 		playerprefSec = PlayerPrefs.GetInt(levelWise_secondsKeys, givenSeconds); //sec
 		playerprefMonosec = PlayerPrefs.GetInt(levelWise_monoSeconds, givenMonoSeconds); //monosec
-		values = PlayerPrefs.GetInt(((((("A-" + SelectAeraScript.selectedArea) + "-L-") + LevelOpeningScript.Level) + string.Empty)), -1);
+		values = PlayerPrefs.GetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelOpeningScript.Level, -1);
 		print(("LevelOpeningScript.Level = " + LevelOpeningScript.Level));
 		if ((values != 3))
 		{
@@ -222,7 +222,7 @@ public class ParkingColliderScript : MonoBehaviour
 		{
 			timeRunnerGuiTexture.texture = timeRunner3;
 		}
-		levelname = (((((((" " + ConstantStrings.Area) + SelectAeraScript.selectedArea) + "  ") + ConstantStrings.Level) + LevelOpeningScript.Level) + string.Empty));
+		levelname = " " + ConstantStrings.Area + SelectAeraScript.selectedArea + "  " + ConstantStrings.Level + LevelOpeningScript.Level;
 		StartCoroutine(GuiTextUp_DownScript.Down(0, 220, levelname, false));
 	}
 
@@ -260,14 +260,10 @@ public class ParkingColliderScript : MonoBehaviour
 				{
 					prakingBarFlag = false;
 					Rect recttemp = ParkingBarGuiTexture.pixelInset;
-					var rectTempVar = recttemp;
-					rectTempVar.width = (recttemp.width + (24 * AdjustGUI.wmult));
-					recttemp = rectTempVar;
+					recttemp.width = (recttemp.width + (24 * AdjustGUI.wmult));
 					ParkingBarGuiTexture.pixelInset = recttemp;
 					Rect recttemp_0 = ParkingBarGuiTexture.pixelInset;
-					var rectTempVar_0 = recttemp_0;
-					rectTempVar_0.x = (ParkingBarGuiTexture.pixelInset.x - (1.5f * AdjustGUI.wmult));
-					recttemp_0 = rectTempVar_0;
+					recttemp_0.x = (ParkingBarGuiTexture.pixelInset.x - (1.5f * AdjustGUI.wmult));
 					ParkingBarGuiTexture.pixelInset = recttemp_0;
 				}
 				if ((!InsideParking_PlaceFlag) && PlayerCar.colliderFlag && levelCompleteFlag && (parkingbar_Script.count == 4))
@@ -286,14 +282,10 @@ public class ParkingColliderScript : MonoBehaviour
 					yield return new WaitForSeconds(1.5f);
 					prakingBarFlag = true;
 					Rect recttemp_1 = ParkingBarGuiTexture.pixelInset;
-					var rectTempVar_1 = recttemp_1;
-					rectTempVar_1.width = (recttemp_1.width - (24 * AdjustGUI.wmult));
-					recttemp_1 = rectTempVar_1;
+					recttemp_1.width = (recttemp_1.width - (24 * AdjustGUI.wmult));
 					ParkingBarGuiTexture.pixelInset = recttemp_1;
 					Rect recttemp_2 = ParkingBarGuiTexture.pixelInset;
-					var rectTempVar_2 = recttemp_2;
-					rectTempVar_2.x = (ParkingBarGuiTexture.pixelInset.x + (1.5f * AdjustGUI.wmult));
-					recttemp_2 = rectTempVar_2;
+					recttemp_2.x = (ParkingBarGuiTexture.pixelInset.x + (1.5f * AdjustGUI.wmult));
 					ParkingBarGuiTexture.pixelInset = recttemp_2;
 				}
 			}
@@ -382,8 +374,7 @@ public class ParkingColliderScript : MonoBehaviour
 				monosec = 100;
 			}
 		}
-		time_Guitext.text = ((((((" " + min) + " : ") + sec) + " : ") + monosec)
-					+ string.Empty);
+		time_Guitext.text = " " + min + " : " + sec + " : " + monosec;
 		if (((min == 0) && (sec <= 5) && (!blinkFlag)))
 		{
 			blinkFlag = true;
@@ -401,8 +392,8 @@ public class ParkingColliderScript : MonoBehaviour
 			print("WinEffect");
 			if ((bool)CrashEffect.instance)
 			{
-				Transform winnerffectclone = Instantiate(CrashEffect.instance.winffect);
-				winnerffectclone.transform.position = new Vector3(transform.position.x, (transform.position.y + 2), transform.position.z);
+				Transform winEffectClone = Instantiate(CrashEffect.instance.winffect);
+				winEffectClone.transform.position = new Vector3(transform.position.x, (transform.position.y + 2), transform.position.z);
 			}
 			StartCoroutine(GuiTextUp_DownScript.Down(1, 180, "none", true));
 			usedMinutes = (givenMinute - min);
@@ -436,61 +427,41 @@ public class ParkingColliderScript : MonoBehaviour
 			{
 				tempStar = 3;
 				Rect recttemp_3 = Star1.pixelInset;
-				var rectTempVar_3 = recttemp_3;
-				rectTempVar_3.x = (200 * AdjustGUI.wmult);
-				recttemp_3 = rectTempVar_3;
+				recttemp_3.x = (200 * AdjustGUI.wmult);
 				Star1.pixelInset = recttemp_3;
 				Rect recttemp_4 = Star1.pixelInset;
-				var rectTempVar_4 = recttemp_4;
-				rectTempVar_4.y = (200 * AdjustGUI.hmult);
-				recttemp_4 = rectTempVar_4;
+				recttemp_4.y = (200 * AdjustGUI.hmult);
 				Star1.pixelInset = recttemp_4;
 				
 				Rect recttemp_5 = Star2.pixelInset;
-				var rectTempVar_5 = recttemp_5;
-				rectTempVar_5.x = (230 * AdjustGUI.wmult);
-				recttemp_5 = rectTempVar_5;
+				recttemp_5.x = (230 * AdjustGUI.wmult);
 				Star2.pixelInset = recttemp_5;
 				Rect recttemp_6 = Star2.pixelInset;
-				var rectTempVar_6 = recttemp_6;
-				rectTempVar_6.y = (200 * AdjustGUI.hmult);
-				recttemp_6 = rectTempVar_6;
+				recttemp_6.y = (200 * AdjustGUI.hmult);
 				Star2.pixelInset = recttemp_6;
 				
 				Rect recttemp_7 = Star3.pixelInset;
-				var rectTempVar_7 = recttemp_7;
-				rectTempVar_7.x = (260 * AdjustGUI.wmult);
-				recttemp_7 = rectTempVar_7;
+				recttemp_7.x = (260 * AdjustGUI.wmult);
 				Star3.pixelInset = recttemp_7;
 				Rect recttemp_8 = Star3.pixelInset;
-				var rectTempVar_8 = recttemp_8;
-				rectTempVar_8.y = (200 * AdjustGUI.hmult);
-				recttemp_8 = rectTempVar_8;
+				recttemp_8.y = (200 * AdjustGUI.hmult);
 				Star3.pixelInset = recttemp_8;
 			}
 			else if ((usedMinutes <= twoStar_min_value) && (usedSeconds <= twoStar_sec_value))
 			{
 				tempStar = 2;
 				Rect recttemp_9 = Star1.pixelInset;
-				var rectTempVar_9 = recttemp_9;
-				rectTempVar_9.x = (200 * AdjustGUI.wmult);
-				recttemp_9 = rectTempVar_9;
+				recttemp_9.x = (200 * AdjustGUI.wmult);
 				Star1.pixelInset = recttemp_9;
 				Rect recttemp_10 = Star1.pixelInset;
-				var rectTempVar_10 = recttemp_10;
-				rectTempVar_10.y = (200 * AdjustGUI.hmult);
-				recttemp_10 = rectTempVar_10;
+				recttemp_10.y = (200 * AdjustGUI.hmult);
 				Star1.pixelInset = recttemp_10;
 				
 				Rect recttemp_11 = Star2.pixelInset;
-				var rectTempVar_11 = recttemp_11;
-				rectTempVar_11.x = (230 * AdjustGUI.wmult);
-				recttemp_11 = rectTempVar_11;
+				recttemp_11.x = (230 * AdjustGUI.wmult);
 				Star2.pixelInset = recttemp_11;
 				Rect recttemp_12 = Star2.pixelInset;
-				var rectTempVar_12 = recttemp_12;
-				rectTempVar_12.y = (200 * AdjustGUI.hmult);
-				recttemp_12 = rectTempVar_12;
+				recttemp_12.y = (200 * AdjustGUI.hmult);
 				Star2.pixelInset = recttemp_12;
 				
 			}
@@ -499,14 +470,10 @@ public class ParkingColliderScript : MonoBehaviour
 				tempStar = 1;
 
 				Rect recttemp_13 = Star1.pixelInset;
-				var rectTempVar_13 = recttemp_13;
-				rectTempVar_13.x = (230 * AdjustGUI.wmult);
-				recttemp_13 = rectTempVar_13;
+				recttemp_13.x = (230 * AdjustGUI.wmult);
 				Star1.pixelInset = recttemp_13;
 				Rect recttemp_14 = Star1.pixelInset;
-				var rectTempVar_14 = recttemp_14;
-				rectTempVar_14.y = (200 * AdjustGUI.hmult);
-				recttemp_14 = rectTempVar_14;
+				recttemp_14.y = (200 * AdjustGUI.hmult);
 				Star1.pixelInset = recttemp_14;
 
 			}
@@ -518,28 +485,28 @@ public class ParkingColliderScript : MonoBehaviour
 			}
 			if ((LevelOpeningScript.Level == 10))
 			{
-				int getStarofLevel = PlayerPrefs.GetInt(((((("A-" + SelectAeraScript.selectedArea) + "-L-") + LevelOpeningScript.Level) + string.Empty)), -1);
+				int getStarofLevel = PlayerPrefs.GetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelOpeningScript.Level, -1);
 				if ((getStarofLevel < tempStar))
 				{
-					PlayerPrefs.SetInt(((((("A-" + SelectAeraScript.selectedArea) + "-L-") + LevelOpeningScript.Level) + string.Empty)), tempStar);
+					PlayerPrefs.SetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelOpeningScript.Level, tempStar);
 				}
 				
-				PlayerPrefs.SetInt(((("A-" + ++SelectAeraScript.selectedArea) + string.Empty)), 0);
+				PlayerPrefs.SetInt("A-" + ++SelectAeraScript.selectedArea, 0);
 				LevelOpeningScript.Level = 1;
-				int getLockBool = PlayerPrefs.GetInt(((((("A-" + SelectAeraScript.selectedArea) + "-L-") + LevelOpeningScript.Level) + string.Empty)), -1);
+				int getLockBool = PlayerPrefs.GetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelOpeningScript.Level, -1);
 				if ((getLockBool < 0))
 				{
-					PlayerPrefs.SetInt(((((("A-" + SelectAeraScript.selectedArea) + "-L-") + LevelOpeningScript.Level) + string.Empty)), 0);
+					PlayerPrefs.SetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelOpeningScript.Level, 0);
 					
 				}
 			}
 			else
 			{
 				print(("LevelOpeningScript.Level=" + LevelOpeningScript.Level));
-				int getStarofLevel2 = PlayerPrefs.GetInt(((((("A-" + SelectAeraScript.selectedArea) + "-L-") + LevelOpeningScript.Level) + string.Empty)), -1);
-				if ((getStarofLevel2 < tempStar))
+				int getStarofLevel = PlayerPrefs.GetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelOpeningScript.Level, -1);
+				if ((getStarofLevel < tempStar))
 				{
-					PlayerPrefs.SetInt(((((("A-" + SelectAeraScript.selectedArea) + "-L-") + LevelOpeningScript.Level) + string.Empty)), tempStar);
+					PlayerPrefs.SetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelOpeningScript.Level, tempStar);
 				}
 				UnlockAnotherLevel(true, false);
 			}
@@ -549,21 +516,12 @@ public class ParkingColliderScript : MonoBehaviour
 			StartCoroutine(TextMovement(CurrentTimeText, 150, true));
 			yield return new WaitForSeconds(1f);
 			{
-				time_Guitext.text = ((((((string.Empty + usedMinutes) + " : ") + usedSeconds) + " : ")
-				                      + usedMonoSeconds)
-				                     + string.Empty);
-				float temppointong = (bestTime.pixelOffset.x);
-				
+				time_Guitext.text = usedMinutes + " : " + usedSeconds + " : " + usedMonoSeconds;
 				Vector2 vectemp = time_Guitext.pixelOffset;
-				var vectempVar = vectemp;
-				vectempVar.x = temppointong;
-				vectemp = vectempVar;
+				vectemp.x = bestTime.pixelOffset.x;
 				time_Guitext.pixelOffset = vectemp;
-				float temppointPixel = (190 * AdjustGUI.hmult);
 				Vector2 vectemp_0 = time_Guitext.pixelOffset;
-				var vectempVar_0 = vectemp_0;
-				vectempVar_0.y = temppointPixel;
-				vectemp_0 = vectempVar_0;
+				vectemp_0.y = (190 * AdjustGUI.hmult);
 				time_Guitext.pixelOffset = vectemp_0;
 				time_Guitext.enabled = true;
 				StartCoroutine(TextMovement(time_Guitext, 250, false));
@@ -572,9 +530,7 @@ public class ParkingColliderScript : MonoBehaviour
 				BextTimeText.enabled = true;
 				StartCoroutine(TextMovement(BextTimeText, 150, true));
 				yield return new WaitForSeconds(1f);
-				bestTime.text = ((((((string.Empty + toShowBestMinute) + " : ") + toShowBestSeconds) + " : ")
-				                  + toShowBestMonoSec)
-				                 + string.Empty);
+				bestTime.text = toShowBestMinute + " : " + toShowBestSeconds + " : " + toShowBestMonoSec;
 				bestTime.enabled = true;
 				StartCoroutine(TextMovement(bestTime, 250, false));
 				if ((tempStar == 3))
@@ -613,9 +569,7 @@ public class ParkingColliderScript : MonoBehaviour
 			Star2.enabled = false;
 			Star3.enabled = false;
 			Vector2 vectemp_1 = you_looseText.pixelOffset;
-			var vectempVar_1 = vectemp_1;
-			vectempVar_1.y = (190 * AdjustGUI.hmult);
-			vectemp_1 = vectempVar_1;
+			vectemp_1.y = (190 * AdjustGUI.hmult);
 			you_looseText.pixelOffset = vectemp_1;
 			you_looseText.text = (" " + ConstantStrings.youLoose);
 			smoothfollow.enabled = false;
@@ -667,18 +621,18 @@ public class ParkingColliderScript : MonoBehaviour
 		if (levelcomplete)
 		{
 			LevelOpeningScript.Level++;
-			int getLevelLockBoooValue = PlayerPrefs.GetInt(((((("A-" + SelectAeraScript.selectedArea) + "-L-") + LevelOpeningScript.Level) + string.Empty)), -1);
-			if ((getLevelLockBoooValue < 0))
+			int getLevelLockValue = PlayerPrefs.GetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelOpeningScript.Level, -1);
+			if ((getLevelLockValue < 0))
 			{
-				PlayerPrefs.SetInt(((((("A-" + SelectAeraScript.selectedArea) + "-L-") + LevelOpeningScript.Level) + string.Empty)), 0);
+				PlayerPrefs.SetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelOpeningScript.Level, 0);
 			}
 		}
 		else if (restart)
 		{
-			int getLevelLockBoooValue_0 = PlayerPrefs.GetInt(((((("A-" + SelectAeraScript.selectedArea) + "-L-") + LevelOpeningScript.Level) + string.Empty)), -1);
-			if ((getLevelLockBoooValue_0 <= 0))
+			int getLevelLockValue = PlayerPrefs.GetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelOpeningScript.Level, -1);
+			if ((getLevelLockValue <= 0))
 			{
-				PlayerPrefs.SetInt(((((("A-" + SelectAeraScript.selectedArea) + "-L-") + LevelOpeningScript.Level) + string.Empty)), -1);
+				PlayerPrefs.SetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelOpeningScript.Level, -1);
 			}
 			LevelOpeningScript.Level--;
 		}
@@ -732,9 +686,7 @@ public class ParkingColliderScript : MonoBehaviour
 	public virtual IEnumerator MoveDownText()
  {
 		Vector2 vectemp = for_Pu_LC_TU_GO.pixelOffset;
-		var vectempVar = vectemp;
-		vectempVar.x = (AdjustGUI.wmult * 240);
-		vectemp = vectempVar;
+		vectemp.x = (AdjustGUI.wmult * 240);
 		for_Pu_LC_TU_GO.pixelOffset = vectemp;
 		for_Pu_LC_TU_GO.text = ConstantScript.Texts[1];
 		for_Pu_LC_TU_GO.enabled = true;
@@ -743,9 +695,7 @@ public class ParkingColliderScript : MonoBehaviour
 		{
 			yield return new WaitForSeconds(0.00001f);
 			Vector2 vectemp_0 = for_Pu_LC_TU_GO.pixelOffset;
-			var vectempVar_0 = vectemp_0;
-			vectempVar_0.y = i;
-			vectemp_0 = vectempVar_0;
+			vectemp_0.y = i;
 			for_Pu_LC_TU_GO.pixelOffset = vectemp_0;
 			i -= 10;
 		}
@@ -758,9 +708,7 @@ public class ParkingColliderScript : MonoBehaviour
 		for_Pu_LC_TU_GO.enabled = true;
 		float xtemp = (AdjustGUI.wmult * w6);
 		Vector2 vectemp = for_Pu_LC_TU_GO.pixelOffset;
-		var vectempVar = vectemp;
-		vectempVar.x = xtemp;
-		vectemp = vectempVar;
+		vectemp.x = xtemp;
 		for_Pu_LC_TU_GO.pixelOffset = vectemp;
 		for_Pu_LC_TU_GO.text = ConstantScript.Texts[index];
 		if (Mainmenu)
@@ -768,30 +716,22 @@ public class ParkingColliderScript : MonoBehaviour
 			{
 				float xtemp_0 = (w1 * AdjustGUI.wmult);
 				Rect recttemp = MenuButton.pixelInset;
-				var rectTempVar = recttemp;
-				rectTempVar.x = xtemp_0;
-				recttemp = rectTempVar;
+				recttemp.x = xtemp_0;
 				MenuButton.pixelInset = recttemp;
 				float ytemp = (56 * AdjustGUI.hmult);
 				Rect recttemp_0 = MenuButton.pixelInset;
-				var rectTempVar_0 = recttemp_0;
-				rectTempVar_0.y = ytemp;
-				recttemp_0 = rectTempVar_0;
+				recttemp_0.y = ytemp;
 				MenuButton.pixelInset = recttemp_0;
 				MenuButton.enabled = true;
 				if (Restart)
 				{
 					float xtemp_1 = (w2 * AdjustGUI.wmult);
 					Rect recttemp_1 = RestartButton.pixelInset;
-					var rectTempVar_1 = recttemp_1;
-					rectTempVar_1.x = xtemp_1;
-					recttemp_1 = rectTempVar_1;
+					recttemp_1.x = xtemp_1;
 					RestartButton.pixelInset = recttemp_1;
 					float ytemp_0 = (56 * AdjustGUI.hmult);
 					Rect recttemp_2 = RestartButton.pixelInset;
-					var rectTempVar_2 = recttemp_2;
-					rectTempVar_2.y = ytemp_0;
-					recttemp_2 = rectTempVar_2;
+					recttemp_2.y = ytemp_0;
 					RestartButton.pixelInset = recttemp_2;
 					RestartButton.enabled = true;
 				}
@@ -799,15 +739,11 @@ public class ParkingColliderScript : MonoBehaviour
 				{
 					float xtemp_2 = (w3 * AdjustGUI.wmult);
 					Rect recttemp_3 = NextLevleButton.pixelInset;
-					var rectTempVar_3 = recttemp_3;
-					rectTempVar_3.x = xtemp_2;
-					recttemp_3 = rectTempVar_3;
+					recttemp_3.x = xtemp_2;
 					NextLevleButton.pixelInset = recttemp_3;
 					float ytemp_1 = (56 * AdjustGUI.hmult);
 					Rect recttemp_4 = NextLevleButton.pixelInset;
-					var rectTempVar_4 = recttemp_4;
-					rectTempVar_4.y = ytemp_1;
-					recttemp_4 = rectTempVar_4;
+					recttemp_4.y = ytemp_1;
 					NextLevleButton.pixelInset = recttemp_4;
 					NextLevleButton.enabled = true;
 				}
@@ -815,15 +751,11 @@ public class ParkingColliderScript : MonoBehaviour
 				{
 					float xtemp_3 = (w4 * AdjustGUI.wmult);
 					Rect recttemp_5 = RetryButton.pixelInset;
-					var rectTempVar_5 = recttemp_5;
-					rectTempVar_5.x = xtemp_3;
-					recttemp_5 = rectTempVar_5;
+					recttemp_5.x = xtemp_3;
 					RetryButton.pixelInset = recttemp_5;
 					float ytemp_2 = (56 * AdjustGUI.hmult);
 					Rect recttemp_6 = RetryButton.pixelInset;
-					var rectTempVar_6 = recttemp_6;
-					rectTempVar_6.y = ytemp_2;
-					recttemp_6 = rectTempVar_6;
+					recttemp_6.y = ytemp_2;
 					RetryButton.pixelInset = recttemp_6;
 					RetryButton.enabled = true;
 				}
@@ -831,15 +763,11 @@ public class ParkingColliderScript : MonoBehaviour
 				{
 					float xtemp_4 = (w5 * AdjustGUI.wmult);
 					Rect recttemp_7 = ResumeButton.pixelInset;
-					var rectTempVar_7 = recttemp_7;
-					rectTempVar_7.x = xtemp_4;
-					recttemp_7 = rectTempVar_7;
+					recttemp_7.x = xtemp_4;
 					ResumeButton.pixelInset = recttemp_7;
 					float ytemp_3 = (56 * AdjustGUI.hmult);
 					Rect recttemp_8 = ResumeButton.pixelInset;
-					var rectTempVar_8 = recttemp_8;
-					rectTempVar_8.y = ytemp_3;
-					recttemp_8 = rectTempVar_8;
+					recttemp_8.y = ytemp_3;
 					ResumeButton.pixelInset = recttemp_8;
 					ResumeButton.enabled = true;
 				}
@@ -884,9 +812,7 @@ public class ParkingColliderScript : MonoBehaviour
 					yield return new WaitForSeconds(0.000001f);
 					Vector2 vectemp = guitText.pixelOffset;
 					float xtemp = (i * AdjustGUI.wmult);
-					var vectempVar = vectemp;
-					vectempVar.x = xtemp;
-					vectemp = vectempVar;
+					vectemp.x = xtemp;
 					guitText.pixelOffset = vectemp;
 					i += 25;
 				}
@@ -896,18 +822,16 @@ public class ParkingColliderScript : MonoBehaviour
 		{
 			
 			{
-				int i_0 = 390;
+				int i = 390;
 				
-				while ((i_0 >= cond))
+				while ((i >= cond))
 				{
 					yield return new WaitForSeconds(0.000001f);
 					Vector2 vectemp_0 = guitText.pixelOffset;
-					float xtemp_0 = (i_0 * AdjustGUI.wmult);
-					var vectempVar_0 = vectemp_0;
-					vectempVar_0.x = xtemp_0;
-					vectemp_0 = vectempVar_0;
+					float xtemp_0 = (i * AdjustGUI.wmult);
+					vectemp_0.x = xtemp_0;
 					guitText.pixelOffset = vectemp_0;
-					i_0 -= 25;
+					i -= 25;
 				}
 			}
 		}
