@@ -100,8 +100,7 @@ public class controlbuttons : MonoBehaviour {
 	}
 	
 	public void Update() {
-		// Buttons respond only while enabled; fr is always true.
-		bool fr = true;
+		// Buttons respond only while enabled.
 
 		//Executing tasks according to their control types
 
@@ -117,7 +116,7 @@ public class controlbuttons : MonoBehaviour {
 				
 				
 				
-				if (brake_button.HitTest(touch.position) && brake_button.enabled == fr)
+				if (brake_button.HitTest(touch.position) && brake_button.enabled)
 				{
 					if (touch.phase == TouchPhase.Began)
 					{
@@ -146,7 +145,7 @@ public class controlbuttons : MonoBehaviour {
 					}
 				}
 				
-				else if (accelerate_button.HitTest(touch.position) && accelerate_button.enabled == fr)
+				else if (accelerate_button.HitTest(touch.position) && accelerate_button.enabled)
 				{
 					if (touch.phase == TouchPhase.Began)
 					{
@@ -175,7 +174,7 @@ public class controlbuttons : MonoBehaviour {
 					
 				}
 				
-				else if (RightArrowButton.HitTest(touch.position) && RightArrowButton.enabled == fr)
+				else if (RightArrowButton.HitTest(touch.position) && RightArrowButton.enabled)
 				{
 					if (touch.phase == TouchPhase.Began)
 					{
@@ -205,7 +204,7 @@ public class controlbuttons : MonoBehaviour {
 					}
 				}
 				
-				else if (LeftArrowButton.HitTest(touch.position) && LeftArrowButton.enabled == fr )
+				else if (LeftArrowButton.HitTest(touch.position) && LeftArrowButton.enabled)
 				{
 					if (touch.phase == TouchPhase.Began)
 					{
