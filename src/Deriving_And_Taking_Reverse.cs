@@ -22,7 +22,7 @@ public class Deriving_And_Taking_Reverse : MonoBehaviour
 	        reverseFlag = true;
 	        driveFlag = false;
 	        smooth_followScript.takingReverse = true;
-	        GetComponent<GUITexture>().texture = (Texture) textures[0];
+	        GetComponent<GUITexture>().texture = textures[0];
 	    }
 	    else if (flag)
 	    {
@@ -31,7 +31,7 @@ public class Deriving_And_Taking_Reverse : MonoBehaviour
 	        driveFlag = true;
 	        reverseFlag = false;
 	        smooth_followScript.takingReverse = false;
-	        GetComponent<GUITexture>().texture = (Texture) textures[1];
+	        GetComponent<GUITexture>().texture = textures[1];
 	    }
 	}
 

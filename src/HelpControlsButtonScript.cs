@@ -31,17 +31,17 @@ public class HelpControlsButtonScript : MonoBehaviour
 	    {
 
 	        HelpTitle_GUIText.text = ConstantStrings.HelpText_5;
-	        Help4_GUITexture.texture = (Texture) TiltTexture;
+	        Help4_GUITexture.texture = TiltTexture;
 	        Help4_GUIText.text = ConstantStrings.HelpText_6;
-	        GetComponent<GUITexture>().texture = (Texture) tiltNormal;
+	        GetComponent<GUITexture>().texture = tiltNormal;
 	    }
 	    else if (PlayerCar_Script.MobileControls == 2)
 	    {
 	        HelpTitle_GUIText.text = ConstantStrings.HelpText_4;
-	        Help4_GUITexture.texture = (Texture) ArrowTexture;
+	        Help4_GUITexture.texture = ArrowTexture;
 	        Help4_GUIText.pixelOffset = new Vector2(Help4_GUIText.pixelOffset.x - 5, Help4_GUIText.pixelOffset.y);
 	        Help4_GUIText.text = ConstantStrings.HelpText_7;
-	        GetComponent<GUITexture>().texture = (Texture) touchNormal;
+	        GetComponent<GUITexture>().texture = touchNormal;
 	    }
 	}
 
@@ -50,20 +50,20 @@ public class HelpControlsButtonScript : MonoBehaviour
 	    if (touchControlFlag)
 	    {
 	        PlayerCar_Script.MobileControls = 1;
-	        GetComponent<GUITexture>().texture = (Texture) tiltglow;
+	        GetComponent<GUITexture>().texture = tiltglow;
 	        HelpTitle_GUIText.text = ConstantStrings.HelpText_5;
-	        Help4_GUITexture.texture = (Texture) TiltTexture;
+	        Help4_GUITexture.texture = TiltTexture;
 	        Help4_GUIText.text = ConstantStrings.HelpText_6;
-	        GetComponent<GUITexture>().texture = (Texture) tiltglow;
+	        GetComponent<GUITexture>().texture = tiltglow;
 
 	        Help4_GUIText.pixelOffset = new Vector2(Help4_GUIText.pixelOffset.x + 5, Help4_GUIText.pixelOffset.y);
 	    }
 	    else
 	    {
 	        PlayerCar_Script.MobileControls = 2;
-	        GetComponent<GUITexture>().texture = (Texture) touchglow;
+	        GetComponent<GUITexture>().texture = touchglow;
 	        HelpTitle_GUIText.text = ConstantStrings.HelpText_4;
-	        Help4_GUITexture.texture = (Texture) ArrowTexture;
+	        Help4_GUITexture.texture = ArrowTexture;
 	        Help4_GUIText.pixelOffset = new Vector2(Help4_GUIText.pixelOffset.x - 5, Help4_GUIText.pixelOffset.y);
 	        Help4_GUIText.text = ConstantStrings.HelpText_7;
 	    }
@@ -74,13 +74,13 @@ public class HelpControlsButtonScript : MonoBehaviour
 	    if (touchControlFlag)
 	    {
 	        touchControlFlag = false;
-	        GetComponent<GUITexture>().texture = (Texture) tiltNormal;
+	        GetComponent<GUITexture>().texture = tiltNormal;
             
 	    }
 	    else
 	    {
 	        touchControlFlag = true;
-	        GetComponent<GUITexture>().texture = (Texture) touchNormal;
+	        GetComponent<GUITexture>().texture = touchNormal;
 	    }
 	}
 

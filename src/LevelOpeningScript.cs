@@ -38,23 +38,23 @@ public class LevelOpeningScript : MonoBehaviour
 	    PlayerPrefValue =
 	        PlayerPrefs.GetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelValue, -1);
 	    if (PlayerPrefValue == 0)
-	        GetComponent<GUITexture>().texture = (Texture) levelTexture_Normal;
+	        GetComponent<GUITexture>().texture = levelTexture_Normal;
 	    else if (PlayerPrefValue == 1)
-	        GetComponent<GUITexture>().texture = (Texture) levelTexture_Star_1;
+	        GetComponent<GUITexture>().texture = levelTexture_Star_1;
 	    else if (PlayerPrefValue == 2)
-	        GetComponent<GUITexture>().texture = (Texture) levelTexture_Star_2;
+	        GetComponent<GUITexture>().texture = levelTexture_Star_2;
 	    else if (PlayerPrefValue == 3)
-	        GetComponent<GUITexture>().texture = (Texture) levelTexture_Star_3;
+	        GetComponent<GUITexture>().texture = levelTexture_Star_3;
 	    else
-	        GetComponent<GUITexture>().texture = (Texture) lock_levelTexture_Normal;
+	        GetComponent<GUITexture>().texture = lock_levelTexture_Normal;
 	}
 
 	public virtual void OnMouseDown()
 	{
 	    if (PlayerPrefValue >= 0)
-	        GetComponent<GUITexture>().texture = (Texture) levelTexture_Glow;
+	        GetComponent<GUITexture>().texture = levelTexture_Glow;
 	    else
-	        GetComponent<GUITexture>().texture = (Texture) lock_levelTexture_Glow;
+	        GetComponent<GUITexture>().texture = lock_levelTexture_Glow;
 	}
 
 	public virtual IEnumerator OnMouseUp()
@@ -65,13 +65,13 @@ public class LevelOpeningScript : MonoBehaviour
 
 	        Level = LevelValue;
 	        if (PlayerPrefValue == 0)
-	            GetComponent<GUITexture>().texture = (Texture) levelTexture_Normal;
+	            GetComponent<GUITexture>().texture = levelTexture_Normal;
 	        else if (PlayerPrefValue == 1)
-	            GetComponent<GUITexture>().texture = (Texture) levelTexture_Star_1;
+	            GetComponent<GUITexture>().texture = levelTexture_Star_1;
 	        else if (PlayerPrefValue == 2)
-	            GetComponent<GUITexture>().texture = (Texture) levelTexture_Star_2;
+	            GetComponent<GUITexture>().texture = levelTexture_Star_2;
 	        else if (PlayerPrefValue == 3)
-	            GetComponent<GUITexture>().texture = (Texture) levelTexture_Star_3;
+	            GetComponent<GUITexture>().texture = levelTexture_Star_3;
 		    JCBridge.EnableRemoveAdButton(false);
 	        Application.LoadLevel(level_to_open);
 	        LoadingTexture.enabled = true;
@@ -79,7 +79,7 @@ public class LevelOpeningScript : MonoBehaviour
 	        LoadingTexture.enabled = false;
 	    }
 	    else
-	        GetComponent<GUITexture>().texture = (Texture) lock_levelTexture_Normal;
+	        GetComponent<GUITexture>().texture = lock_levelTexture_Normal;
 	}
 
 	public virtual void Main()

@@ -13,7 +13,7 @@ public class MainMenuScript : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-	    GetComponent<GUITexture>().texture = (Texture) MainMenuButtonTexture[0];
+	    GetComponent<GUITexture>().texture = MainMenuButtonTexture[0];
 	    AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.CLICKBUTTON);
 	}
 
@@ -21,7 +21,7 @@ public class MainMenuScript : MonoBehaviour
 	{
         JCBridge.EnableRemoveAdButton(false);
 
-	    GetComponent<GUITexture>().texture = (Texture) MainMenuButtonTexture[1];
+	    GetComponent<GUITexture>().texture = MainMenuButtonTexture[1];
 	    Application.LoadLevel(FirstSceneName);
 	    LoadingTexture.enabled = true;
 	    yield return new WaitForSeconds(3);

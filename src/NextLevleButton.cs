@@ -11,7 +11,7 @@ public class NextLevleButton : MonoBehaviour
 
 	public virtual IEnumerator OnMouseDown()
 	{
-	    GetComponent<GUITexture>().texture = (Texture) NextLevelButton_Textures[0];
+	    GetComponent<GUITexture>().texture = NextLevelButton_Textures[0];
 	    AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.CLICKBUTTON);
 	    JCBridge.EnableRemoveAdButton(false);
 	    Application.LoadLevel(Application.loadedLevel + 1);
@@ -22,7 +22,7 @@ public class NextLevleButton : MonoBehaviour
 
 	public virtual void OnMouseUp()
 	{
-	    GetComponent<GUITexture>().texture = (Texture) NextLevelButton_Textures[1];
+	    GetComponent<GUITexture>().texture = NextLevelButton_Textures[1];
 	}
 
 	public virtual void Main()

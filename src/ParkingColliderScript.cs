@@ -390,7 +390,7 @@ public class ParkingColliderScript : MonoBehaviour
 			PlayerCar_Script.thisGameObject.parkingBarGameObject.SetActive(false);
 			levelCompleteFlag1 = true;
 			print("WinEffect");
-			if ((bool)CrashEffect.instance)
+			if (CrashEffect.instance)
 			{
 				Transform winEffectClone = Instantiate(CrashEffect.instance.winffect);
 				winEffectClone.transform.position = new Vector3(transform.position.x, (transform.position.y + 2), transform.position.z);

@@ -14,11 +14,11 @@ public class PauseButton : MonoBehaviour
 	{
 		AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.CLICKBUTTON);
 		Time.timeScale = 0;
-		GetComponent<GUITexture>().texture = ((Texture) (PauseButtonTexture[0]));
+		GetComponent<GUITexture>().texture = PauseButtonTexture[0];
 		StartCoroutine(parkingcollider_Script.gameoverORcrashed_And_levelComplete_And_TimeOver(false, false, false, true));
 	}
 	public virtual void  OnMouseUp()
 	{
-		GetComponent<GUITexture>().texture = ((Texture) (PauseButtonTexture[1]));
+		GetComponent<GUITexture>().texture = PauseButtonTexture[1];
 	}
 }

@@ -71,11 +71,9 @@ public class PlayerCar_Script : MonoBehaviour
 		_rigidBody = GetComponent<Rigidbody>();
 		brakeValue = 1000000;
 		toStopBrake = 0;
-		float y;
-		Vector3 temp_Generated0 = _rigidBody.centerOfMass;
-		y = temp_Generated0.y = centerOfMass;
-		Vector3 temp_Generated1;
-		_rigidBody.centerOfMass = temp_Generated1 = temp_Generated0;
+		Vector3 center = _rigidBody.centerOfMass;
+		center.y = centerOfMass;
+		_rigidBody.centerOfMass = center;
 		_rigidBody.AddRelativeForce((Vector3.forward * 10));
 		Constant_Init.gameState = 0;
 		AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.ENGINESTART);
@@ -96,11 +94,11 @@ public class PlayerCar_Script : MonoBehaviour
 				if (CrashEffect.instance)
 				{
 					Transform gObj;
-					gObj = UnityEngine.Object.Instantiate(CrashEffect.instance.crashEffect) as Transform;
+					gObj = UnityEngine.Object.Instantiate(CrashEffect.instance.crashEffect);
 					print(".driveFlag " + derivingScript.driveFlag);
-					gObj.transform.position = new Vector3(transform.position.x, (float) (transform.position.y + 2), transform.position.z);
+					gObj.transform.position = new Vector3(transform.position.x, transform.position.y + 2, transform.position.z);
 				}
-				iTween.ShakeRotation(Camera.main.gameObject, iTween.Hash(new object[]{"amount", (Vector3) new Vector3(3f, 3, 3f), "time", 0.6f, "easeType", iTween.EaseType.linear}));
+				iTween.ShakeRotation(Camera.main.gameObject, iTween.Hash("amount", new Vector3(3f, 3, 3f), "time", 0.6f, "easeType", iTween.EaseType.linear));
 				AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.HIT);
 				MainCamera_audioSource.enabled = false;
 				yield return new WaitForSeconds(1);
@@ -162,10 +160,10 @@ public class PlayerCar_Script : MonoBehaviour
 				{
 					motorTorqueFlag = false;
 					CurrentGear = 0;
-					FrontLeftWheel.brakeTorque = (float) toStopBrake;
-					FrontRightWheel.brakeTorque = (float) toStopBrake;
-					BackLeftWheel.brakeTorque = (float) toStopBrake;
-					BackRightWheel.brakeTorque = (float) toStopBrake;
+					FrontLeftWheel.brakeTorque = toStopBrake;
+					FrontRightWheel.brakeTorque = toStopBrake;
+					BackLeftWheel.brakeTorque = toStopBrake;
+					BackRightWheel.brakeTorque = toStopBrake;
 					FrontLeftWheel.motorTorque = (EngineTorque / GearRatio[CurrentGear]) * accelerationValue;
 					FrontRightWheel.motorTorque = (EngineTorque / GearRatio[CurrentGear]) * accelerationValue;
 					BackLeftWheel.motorTorque = (EngineTorque / GearRatio[CurrentGear]) * accelerationValue;
@@ -182,10 +180,10 @@ public class PlayerCar_Script : MonoBehaviour
 				{
 					motorTorqueFlag = false;
 					CurrentGear = 0;
-					FrontLeftWheel.brakeTorque = (float) toStopBrake;
-					FrontRightWheel.brakeTorque = (float) toStopBrake;
-					BackLeftWheel.brakeTorque = (float) toStopBrake;
-					BackRightWheel.brakeTorque = (float) toStopBrake;
+					FrontLeftWheel.brakeTorque = toStopBrake;
+					FrontRightWheel.brakeTorque = toStopBrake;
+					BackLeftWheel.brakeTorque = toStopBrake;
+					BackRightWheel.brakeTorque = toStopBrake;
 					FrontLeftWheel.motorTorque = (EngineTorque / GearRatio[CurrentGear]) * accelerationValue;
 					FrontRightWheel.motorTorque = (EngineTorque / GearRatio[CurrentGear]) * accelerationValue;
 					BackLeftWheel.motorTorque = (EngineTorque / GearRatio[CurrentGear]) * accelerationValue;
@@ -198,10 +196,10 @@ public class PlayerCar_Script : MonoBehaviour
 			{
 				motorTorqueFlag = true;
 				CurrentGear = 0;
-				FrontLeftWheel.brakeTorque = (int) (brakeValue * 100);
-				FrontRightWheel.brakeTorque = (int) (brakeValue * 100);
-				BackLeftWheel.brakeTorque = (int) (brakeValue * 100);
-				BackRightWheel.brakeTorque = (int) (brakeValue * 100);
+				FrontLeftWheel.brakeTorque = brakeValue * 100;
+				FrontRightWheel.brakeTorque = brakeValue * 100;
+				BackLeftWheel.brakeTorque = brakeValue * 100;
+				BackRightWheel.brakeTorque = brakeValue * 100;
 				FrontLeftWheel.motorTorque = 0;
 				FrontRightWheel.motorTorque = 0;
 				BackLeftWheel.motorTorque = 0;

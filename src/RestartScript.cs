@@ -20,7 +20,7 @@ public class RestartScript : MonoBehaviour
 			parkingcollider_Script.UnlockAnotherLevel(false, true);
 		}
 		JCBridge.EnableRemoveAdButton(false);
-		GetComponent<GUITexture>().texture = ((Texture) (RestarButtonTexture[0]));
+		GetComponent<GUITexture>().texture = RestarButtonTexture[0];
 		parkingcollider_Script.disablingTexture(false, false, true);
 		Time.timeScale = 1;
 		LoadingTexture.enabled = true;
@@ -29,7 +29,7 @@ public class RestartScript : MonoBehaviour
 	}
 	public virtual void  OnMouseUp()
 	{
-		GetComponent<GUITexture>().texture = ((Texture) (RestarButtonTexture[1]));
+		GetComponent<GUITexture>().texture = RestarButtonTexture[1];
 		Application.LoadLevel(Application.loadedLevel);
 	}
 }

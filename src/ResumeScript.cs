@@ -17,14 +17,14 @@ public class ResumeScript : MonoBehaviour
 			PlayerCar_Script.thisGameObject.parkingBarGameObject.SetActive(true);
 		}
 		AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.CLICKBUTTON);
-		GetComponent<GUITexture>().texture = ((Texture) (ResumeButtonTexture[0]));
+		GetComponent<GUITexture>().texture = ResumeButtonTexture[0];
 		Time.timeScale = 1;
 		parkingcollider_Script.disablingTexture(false, true, false);
 		JCBridge.EnableRemoveAdButton(false);
 	}
 	public virtual void  OnMouseUp()
 	{
-		GetComponent<GUITexture>().texture = ((Texture) (ResumeButtonTexture[1]));
+		GetComponent<GUITexture>().texture = ResumeButtonTexture[1];
 		GetComponent<GUITexture>().enabled = false;
 	}
 }

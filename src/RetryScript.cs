@@ -20,11 +20,11 @@ public class RetryScript : MonoBehaviour
 		LoadingTexture.enabled = true;
 		yield return new WaitForSeconds(3);
 		LoadingTexture.enabled = false;
-		GetComponent<GUITexture>().texture = ((Texture) (RetryButtonTexture[0]));
+		GetComponent<GUITexture>().texture = RetryButtonTexture[0];
 		parkingcollider_Script.disablingTexture(true, false, false);
 	}
 	public virtual void  OnMouseUp()
 	{
-		GetComponent<GUITexture>().texture = ((Texture) (RetryButtonTexture[1]));
+		GetComponent<GUITexture>().texture = RetryButtonTexture[1];
 	}
 }

@@ -26,7 +26,7 @@ public class SelectAeraScript : MonoBehaviour
 		AreaPlayerprefValue = PlayerPrefs.GetInt("A-" + AreaValue, -1);
 		if (AreaPlayerprefValue == 0)
 		{
-			GetComponent<GUITexture>().texture = ((Texture) (selectAeraTexture[1]));
+			GetComponent<GUITexture>().texture = selectAeraTexture[1];
 		}
 	}
 	public virtual void  OnMouseDown()
@@ -38,18 +38,18 @@ public class SelectAeraScript : MonoBehaviour
 		}
 		else
 		{
-			GetComponent<GUITexture>().texture = ((Texture) (lockSelectAreaTexture[0]));
+			GetComponent<GUITexture>().texture = lockSelectAreaTexture[0];
 		}
 	}
 	public virtual void  OnMouseUp()
 	{
 		if (AreaPlayerprefValue == 0)
 		{
-			GetComponent<GUITexture>().texture = ((Texture) (selectAeraTexture[1]));
+			GetComponent<GUITexture>().texture = selectAeraTexture[1];
 		}
 		else
 		{
-			GetComponent<GUITexture>().texture = ((Texture) (lockSelectAreaTexture[1]));
+			GetComponent<GUITexture>().texture = lockSelectAreaTexture[1];
 			print("else");
 		}
 	}
@@ -62,7 +62,7 @@ public class SelectAeraScript : MonoBehaviour
 		}
 		else
 		{
-			GetComponent<GUITexture>().texture = ((Texture) (lockSelectAreaTexture[1]));
+			GetComponent<GUITexture>().texture = lockSelectAreaTexture[1];
 			print("else");
 		}
 	}
@@ -70,12 +70,12 @@ public class SelectAeraScript : MonoBehaviour
 	{
 		if (Normal_And_Glow)
 		{
-			GetComponent<GUITexture>().texture = ((Texture) (selectAeraTexture[0]));
+			GetComponent<GUITexture>().texture = selectAeraTexture[0];
 			LevelOpeningScript.levelOffset = thisAreaValue;
 		}
 		else
 		{
-			GetComponent<GUITexture>().texture = ((Texture) (selectAeraTexture[1]));
+			GetComponent<GUITexture>().texture = selectAeraTexture[1];
 			Application.LoadLevel(Next_Scene_Name);
 			LoadingTexture.enabled = true;
 			yield return new WaitForSeconds(2);

@@ -63,7 +63,7 @@ public class SmoothFollow : MonoBehaviour
 	        distance = actualDistance + fov*.75f;
 	    }
 
-	    if (!(bool)target)
+	    if (!target)
 	        return;
 	    if (takingReverse)
 		{

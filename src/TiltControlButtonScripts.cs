@@ -16,8 +16,8 @@ public class TiltControlButtonScripts : MonoBehaviour
 		if (PlayerCar_Script.MobileControls == 2)
 		{
 			PlayerCar_Script.MobileControls = 1;
-			TouchGUITexture.texture = ((Texture) (WrongTexture));
-			GetComponent<GUITexture>().texture = ((Texture) (CorrectTexture));
+			TouchGUITexture.texture = WrongTexture;
+			GetComponent<GUITexture>().texture = CorrectTexture;
 		}
 	}
 }

@@ -15,12 +15,12 @@ public class To_Load_Scene : MonoBehaviour
 	public GUITexture LoadingGuiTexture;
 	public virtual void  OnMouseDown()
 	{
-		GetComponent<GUITexture>().texture = ((Texture) (texture[0]));
+		GetComponent<GUITexture>().texture = texture[0];
 		AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.CLICKBUTTON);
 	}
 	public virtual void  OnMouseUp()
 	{
-		GetComponent<GUITexture>().texture = ((Texture) (texture[1]));
+		GetComponent<GUITexture>().texture = texture[1];
 	}
 	public virtual IEnumerator OnMouseUpAsButton()
 	{

@@ -25,8 +25,8 @@ public class TouchControlButtonScripts : MonoBehaviour
 		if (PlayerCar_Script.MobileControls == 1)
 		{
 			PlayerCar_Script.MobileControls = 2;
-			TiltGUITexture.texture = ((Texture) (WrongTexture));
-			GetComponent<GUITexture>().texture = ((Texture) (CorrectTexture));
+			TiltGUITexture.texture = WrongTexture;
+			GetComponent<GUITexture>().texture = CorrectTexture;
 		}
 	}
 }
